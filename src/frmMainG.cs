@@ -10,8 +10,8 @@ namespace Test_Generico
     public partial class frmMain : Form
     {
         /// <summary>
-        /// Each pick appends to this list and it is never cleared, so picking the same file twice
-        /// keeps both paths.
+        /// Each pick appends to this list and it is never cleared; a path already in it is not
+        /// added again.
         /// </summary>
         List<string> lstFiles = new List<string>();
 
@@ -27,7 +27,7 @@ namespace Test_Generico
 
             if(ofd.ShowDialog() == DialogResult.OK)
             {
-                lstFiles.AddRange(ofd.FileNames);
+                lstFiles.AddRange(ofd.FileNames.Except(lstFiles));
             }
 
             ofd.Dispose();
@@ -47,6 +47,7 @@ namespace Test_Generico
                     zip.AddFiles(lstFiles);
                     // The output is an executable that extracts as a console program.
                     zip.SaveSelfExtractor(sfd.FileName, SelfExtractorFlavor.ConsoleApplication);
+                    zip.Dispose();
                 }
 
                 sfd.Dispose();
@@ -75,6 +76,8 @@ namespace Test_Generico
                     // One line per entry; an archive with no entries shows an empty message.
                     dati += "File: " + entry.FileName + "\n";
                 }
+
+                zip.Dispose();
 
                 MessageBox.Show(dati);
             }

@@ -98,6 +98,7 @@ namespace Test_Generico.Tests
 
             Assert.Equal(1, Click("btnAddFiles", Pick(WriteFile("a.txt"))));
             Assert.Equal(1, Click("btnAddFiles", Pick(WriteFile("b.txt"))));
+            Assert.Equal(1, Click("btnAddFiles", Pick(Path.Combine(dir, "a.txt"))));
             Assert.Equal(1, Click("btnCreateSelf", Pick(exe)));
 
             Assert.Equal("MZ", new string(File.ReadAllBytes(exe).Take(2).Select(b => (char)b).ToArray()));
@@ -120,6 +121,8 @@ namespace Test_Generico.Tests
 
             Assert.Equal(2, Click("btnReadHeader", Pick(exe), Read));
             Assert.Equal(new[] { "File: a.txt\nFile: b.txt\n" }, messages);
+            // The archive is released once read.
+            File.Open(exe, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
 }
